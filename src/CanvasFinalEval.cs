@@ -102,13 +102,13 @@ namespace Canvas_Final_Eval
                         sb.Append(String.Format("{0},{1}", sname.Split(' ')[1], sname.Split(' ')[0]));
                         for (int j = 0; j < sto3Inx.Count; j++)
                         {
-                            // The stored index is the piece index minus one, so one more is taken
-                            // off here to reach the score for that answer.
-                            sb.Append(String.Format(",{0}", ansArr[sto3Inx[j]-1]));
+                            // The stored index is the piece index minus one, which is already the
+                            // place of that answer's score.
+                            sb.Append(String.Format(",{0}", ansArr[sto3Inx[j]]));
                         }
                         for (int j = 0; j < sto4Inx.Count; j++)
                         {
-                            sb.Append(String.Format(",{0}", ansArr[sto4Inx[j]-1]));
+                            sb.Append(String.Format(",{0}", ansArr[sto4Inx[j]]));
                         }
                         // studentData is never cleared, so every export load adds rows to what was
                         // loaded before.
