@@ -27,6 +27,12 @@ namespace Canvas_Final_Eval
             InitializeComponent();
         }
 
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Closing the main window ends the program.
+            this.Close();
+        }
+
         private void loadKeyFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             openKeyFileDialog.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*";

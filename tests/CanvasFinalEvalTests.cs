@@ -81,6 +81,39 @@ namespace Canvas_Final_Eval
         }
 
         [Fact]
+        public void StartOpensTheWindowAndFileExitEndsIt()
+        {
+            // Main returns once its window is closed. File > Exit is chosen on the first tick; a
+            // window still open on a later one is closed here so a broken Exit fails, not hangs.
+            string title = null;
+            bool exited = true;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form started = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    if (started == null)
+                        return;
+                    if (title != null)
+                    {
+                        exited = false;
+                        started.Close();
+                        return;
+                    }
+                    title = started.Text;
+                    ToolStripMenuItem file = (ToolStripMenuItem)started.MainMenuStrip.Items[0];
+                    file.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Exit").PerformClick();
+                };
+                timer.Start();
+                typeof(CanvasFinalEval).Assembly.GetType("Canvas_Final_Eval.Program")
+                    .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+
+            Assert.Equal("Canvas Final Eval", title);
+            Assert.True(exited);
+        }
+
+        [Fact]
         public void LoadKeysThenExportThenSaveWritesEachQuestionsOwnScore()
         {
             Click("loadKeyFileToolStripMenuItem_Click", Write("key.csv", "a,b,c,d,e", "x,x,101,x,103", "x,x,102,x,104"));
