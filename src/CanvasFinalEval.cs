@@ -99,13 +99,14 @@ namespace Canvas_Final_Eval
  
                     for (int i = 0; i < studentLines.Length; i++)
                     {
-                        // The name is everything before the first comma and needs at least one
-                        // space. "Ann Lee" is written as "Lee,Ann".
+                        // The name is everything before the first comma. Its last word is the last
+                        // name: "Ann Marie Lee" is written as "Lee,Ann Marie", "Cher" as "Cher,".
                         string sname = studentLines[i].Substring(0, studentLines[i].IndexOf(','));
                         List<int> ansArr = SplitAnswers(studentLines[i]);
                         int correctCnt = ansArr.Sum();
                         StringBuilder sb = new StringBuilder();
-                        sb.Append(String.Format("{0},{1}", sname.Split(' ')[1], sname.Split(' ')[0]));
+                        int lastSpace = sname.LastIndexOf(' ');
+                        sb.Append(String.Format("{0},{1}", sname.Substring(lastSpace + 1), sname.Substring(0, Math.Max(lastSpace, 0))));
                         for (int j = 0; j < sto3Inx.Count; j++)
                         {
                             // The stored index is the piece index minus one, which is already the

@@ -41,12 +41,12 @@ namespace Canvas_Final_Eval
         }
 
         /// <summary>
-        /// Runs a handler as a click does. A timer answers what it shows: each file dialog takes
-        /// the next path, and each message box is closed and its text kept in shown.
+        /// Runs a handler as a click does. A file dialog opens on path and a timer accepts it (typing
+        /// into Mono's file name box can hang once it holds earlier names); each message box is
+        /// closed and its text kept in shown.
         /// </summary>
-        private void Click(string handler, params string[] paths)
+        private void Click(string handler, string path = null)
         {
-            Queue<string> answers = new Queue<string>(paths);
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -61,12 +61,13 @@ namespace Canvas_Final_Eval
                         }
                         else
                         {
-                            open.ActiveControl.Text = answers.Dequeue();
                             open.AcceptButton.PerformClick();
                         }
                     }
                 };
                 timer.Start();
+                foreach (FieldInfo dialog in typeof(CanvasFinalEval).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(FileDialog).IsAssignableFrom(f.FieldType)))
+                    ((FileDialog)dialog.GetValue(form)).FileName = path;
                 typeof(CanvasFinalEval).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(form, new object[] { form, EventArgs.Empty });
             }
@@ -117,10 +118,13 @@ namespace Canvas_Final_Eval
         public void LoadKeysThenExportThenSaveWritesEachQuestionsOwnScore()
         {
             Click("loadKeyFileToolStripMenuItem_Click", Write("key.csv", "a,b,c,d,e", "x,x,101,x,103", "x,x,102,x,104"));
-            Click("loadCanvasFileToolStripMenuItem_Click", Write("export.csv", Questions, Ann + "\"\",0,4,1.0,7,1.0,Paris,1.0,Mars,0.0,3,1,3.0"));
+            // The last word of a name is the last name, whatever the count of words.
+            string answers = "\"\",0,4,1.0,7,1.0,Paris,1.0,Mars,0.0,3,1,3.0";
+            Click("loadCanvasFileToolStripMenuItem_Click", Write("export.csv", Questions, Ann + answers,
+                "Ann Marie Lee,12,S12,Sec 1,5,,2026-05-01 10:00:00 UTC,1," + answers, "Cher,13,S13,Sec 1,5,,2026-05-01 10:00:00 UTC,1," + answers));
 
             Assert.Empty(shown);
-            Assert.Equal(new[] { "Lee,Ann,1,1,1,0" }, Save());
+            Assert.Equal(new[] { "Lee,Ann,1,1,1,0", "Lee,Ann Marie,1,1,1,0", "Cher,,1,1,1,0" }, Save());
         }
 
         [Fact]
