@@ -17,6 +17,8 @@ namespace Canvas_Final_Eval
             + "\"102: Name a prime, any prime\",1.0,103: Capital of France,1.0,104: Largest planet,1.0,"
             + "n correct,n incorrect,score";
         private const string Ann = "Ann Lee,11,S11,Sec 1,5,,2026-05-01 10:00:00 UTC,1,";
+        // Empty, right, right, right, wrong; then the three counts.
+        private const string Answers = "\"\",0,4,1.0,7,1.0,Paris,1.0,Mars,0.0,3,1,3.0";
         private readonly string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly CanvasFinalEval form = new CanvasFinalEval();
         private readonly List<string> shown = new List<string>();
@@ -119,9 +121,8 @@ namespace Canvas_Final_Eval
         {
             Click("loadKeyFileToolStripMenuItem_Click", Write("key.csv", "a,b,c,d,e", "x,x,101,x,103", "x,x,102,x,104"));
             // The last word of a name is the last name, whatever the count of words.
-            string answers = "\"\",0,4,1.0,7,1.0,Paris,1.0,Mars,0.0,3,1,3.0";
-            Click("loadCanvasFileToolStripMenuItem_Click", Write("export.csv", Questions, Ann + answers,
-                "Ann Marie Lee,12,S12,Sec 1,5,,2026-05-01 10:00:00 UTC,1," + answers, "Cher,13,S13,Sec 1,5,,2026-05-01 10:00:00 UTC,1," + answers));
+            Click("loadCanvasFileToolStripMenuItem_Click", Write("export.csv", Questions, Ann + Answers,
+                "Ann Marie Lee,12,S12,Sec 1,5,,2026-05-01 10:00:00 UTC,1," + Answers, "Cher,13,S13,Sec 1,5,,2026-05-01 10:00:00 UTC,1," + Answers));
 
             Assert.Empty(shown);
             Assert.Equal(new[] { "Lee,Ann,1,1,1,0", "Lee,Ann Marie,1,1,1,0", "Cher,,1,1,1,0" }, Save());
@@ -141,7 +142,7 @@ namespace Canvas_Final_Eval
         {
             // 100 is the first question after attempt, so its score is the first answer's.
             Click("loadKeyFileToolStripMenuItem_Click", Write("key.csv", "a,b,c,d,e", "x,x,100,x,104", "x,x,999,x,103"));
-            Click("loadCanvasFileToolStripMenuItem_Click", Write("export.csv", Questions, Ann + "\"\",0,4,1.0,7,1.0,Paris,1.0,Mars,0.0,3,1,3.0"));
+            Click("loadCanvasFileToolStripMenuItem_Click", Write("export.csv", Questions, Ann + Answers));
 
             Assert.Equal(new[] { "Missing key 999" }, shown);
             Assert.Equal(new[] { "Lee,Ann,0,0,1" }, Save());
