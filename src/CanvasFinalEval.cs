@@ -134,25 +134,25 @@ namespace Canvas_Final_Eval
         private List<int> SplitAnswers(string source)
         {
             List<int> retList = new List<int>();
-            int iOne = 0;
             int iZero = 0;
+            int iOne = 0;
             int iNuthin = 0;
 
             while (true)
             {
                 iNuthin = source.IndexOf(",\"\",0,", iNuthin);
-                iOne = source.IndexOf(",0.0,", iOne);
-                iZero = source.IndexOf(",1.0,", iZero);
+                iZero = source.IndexOf(",0.0,", iZero);
+                iOne = source.IndexOf(",1.0,", iOne);
                 // A marker that is absent is set to the last index, which makes the end test below
                 // equal for both.
                 if (iNuthin < 0)
                     iNuthin = source.Length - 1;
-                if (iOne < 0)
-                    iOne = source.Length - 1;
                 if (iZero < 0)
                     iZero = source.Length - 1;
+                if (iOne < 0)
+                    iOne = source.Length - 1;
 
-                if (iNuthin > 0 && iNuthin < iOne && iNuthin < iZero)
+                if (iNuthin > 0 && iNuthin < iZero && iNuthin < iOne)
                 {
                     retList.Add(0);
                     iNuthin = iNuthin + 6;
@@ -164,20 +164,20 @@ namespace Canvas_Final_Eval
                     continue;
                 }
 
-                if (iOne == source.Length - 1 && iZero == source.Length - 1)
+                if (iZero == source.Length - 1 && iOne == source.Length - 1)
                 {
                     break;
                 }
 
-                if (iOne >= 0 && iOne < iZero)
+                if (iZero >= 0 && iZero < iOne)
                 {
                     retList.Add(0);
-                    iOne = iOne + 5;
+                    iZero = iZero + 5;
                 }
-                else if(iZero >= 0)
+                else if(iOne >= 0)
                 {
                     retList.Add(1);
-                    iZero = iZero + 5;
+                    iOne = iOne + 5;
                 }
                 if (retList.Count > 200)
                 {
