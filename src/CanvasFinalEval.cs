@@ -103,7 +103,6 @@ namespace Canvas_Final_Eval
                         // name: "Ann Marie Lee" is written as "Lee,Ann Marie", "Cher" as "Cher,".
                         string sname = studentLines[i].Substring(0, studentLines[i].IndexOf(','));
                         List<int> ansArr = SplitAnswers(studentLines[i]);
-                        int correctCnt = ansArr.Sum();
                         StringBuilder sb = new StringBuilder();
                         int lastSpace = sname.LastIndexOf(' ');
                         sb.Append(String.Format("{0},{1}", sname.Substring(lastSpace + 1), sname.Substring(0, Math.Max(lastSpace, 0))));
